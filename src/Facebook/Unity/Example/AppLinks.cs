@@ -1,0 +1,22 @@
+namespace Facebook.Unity.Example
+{
+    internal class AppLinks : MenuBase
+    {
+        protected override void GetGui()
+        {
+            if (Button("Get App Link"))
+            {
+                FB.GetAppLink(this.HandleResult);
+            }
+
+            // Deferred app links exist only on mobile, so the button is hidden elsewhere.
+            if (Constants.IsMobile)
+            {
+                if (Button("Fetch Deferred App Link"))
+                {
+                    FB.Mobile.FetchDeferredAppLinkData(this.HandleResult);
+                }
+            }
+        }
+    }
+}

@@ -1,10 +1,7 @@
 using UnityEngine;
-using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using UnityEngine.Purchasing;
 using UnityEngine;
-using UnityEngine.Purchasing;
 /// <summary>
 /// Sits on the catch zone and removes any ball that lands on it, charging a life for every ball,
 /// including spare balls.

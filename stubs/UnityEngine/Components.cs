@@ -2,7 +2,6 @@
 // physics messages, UI and pointer events that the scripts use. Nothing is drawn; the host's
 // physics sends collisions and triggers with SendMessage.
 using System.Collections.Generic;
-using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
@@ -17,7 +16,7 @@ namespace UnityEngine
         {
             get
             {
-                GameObject go = SceneManager.objects.Find(o => o.activeSelf && o.tag == "MainCamera");
+                GameObject go = GameObject.FindWithTag("MainCamera");
                 return go ? go.GetComponent<Camera>() : null;
             }
         }

@@ -52,6 +52,20 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>The first script or component of type T on an active object of the active scene.</summary>
+        public static T FindObjectOfType<T>() where T : Object
+        {
+            foreach (GameObject go in SceneManagement.SceneManager.objects)
+            {
+                T found = go.activeSelf ? go.GetComponent<T>() : null;
+                if (found)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
         /// <summary>Copies a GameObject into the active scene; the copy's Awake runs at once.</summary>
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
@@ -106,6 +120,12 @@ namespace UnityEngine
         }
 
         public bool activeSelf { get { return active; } }
+
+        /// <summary>The first active object of the active scene with this tag.</summary>
+        public static GameObject FindWithTag(string tag)
+        {
+            return SceneManagement.SceneManager.objects.Find(go => go.activeSelf && go.tag == tag);
+        }
 
         public void SetActive(bool value)
         {

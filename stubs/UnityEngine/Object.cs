@@ -52,18 +52,27 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>The first script or component of type T on an active object of the active scene.</summary>
-        public static T FindObjectOfType<T>() where T : Object
+        /// <summary>The scripts or components of type T on the active objects of the active scene.</summary>
+        public static T[] FindObjectsOfType<T>() where T : Object
         {
+            List<T> found = new List<T>();
             foreach (GameObject go in SceneManagement.SceneManager.objects)
             {
-                T found = go.activeSelf ? go.GetComponent<T>() : null;
-                if (found)
+                foreach (Component c in go.components)
                 {
-                    return found;
+                    if (c is T t && go.activeSelf)
+                    {
+                        found.Add(t);
+                    }
                 }
             }
-            return null;
+            return found.ToArray();
+        }
+
+        public static T FindObjectOfType<T>() where T : Object
+        {
+            T[] found = FindObjectsOfType<T>();
+            return found.Length > 0 ? found[0] : null;
         }
 
         /// <summary>Copies a GameObject into the active scene; the copy's Awake runs at once.</summary>

@@ -124,7 +124,7 @@ public class SlowDownScript : MonoBehaviour {
             four = true;
             other.attachedRigidbody.AddRelativeForce(new Vector2(currentVelocityBall3.x, currentVelocityBall3.y) * Ballfloat2);
         }
-        else if (other.tag == "PowerUp" || other.tag == "GoldCoin" || other.tag == "BrownzCoin" || other.tag == "SilverCoin")
+        else if (other.tag == "MissilePowerUp" || other.tag == "ThreeB" || other.tag == "GoldCoin" || other.tag == "BrownzCoin" || other.tag == "SilverCoin")
         {
 
             other.attachedRigidbody.AddRelativeForce(new Vector2(currentVelocityP.x, currentVelocityP.y) * Ballfloat2);

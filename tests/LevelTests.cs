@@ -288,6 +288,7 @@ public class LevelTests
         Host.Frame(0.02f);
         Assert.True(rocket == null);
         Assert.Equal(1, Game.Clones("boomExplo"));
+        Assert.Equal(1, Game.Clones("MissileExplosion"));
     }
 
     [Fact]

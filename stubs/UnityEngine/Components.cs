@@ -51,15 +51,14 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>The host's physics step moves the body by its velocity; a force changes the velocity.</summary>
+    /// <summary>The host's physics step moves the body by its velocity; a force changes the velocity of a body of mass 1.</summary>
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
-        public float mass = 1;
 
         public void AddForce(Vector2 force)
         {
-            velocity += force * (Time.fixedDeltaTime / mass);
+            velocity += force * Time.fixedDeltaTime;
         }
 
         /// <summary>The force turned by the body's rotation.</summary>

@@ -48,10 +48,15 @@ static class Game
         target.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(other, points));
     }
 
+    public static GameObject Copy(GameObject prefab)
+    {
+        return UnityEngine.Object.Instantiate(prefab, Vector3.zero, Quaternion.identity);
+    }
+
     /// <summary>The host's physics: a copy of the prefab enters the trigger of target.</summary>
     public static GameObject Enter(GameObject prefab, GameObject target)
     {
-        GameObject copy = UnityEngine.Object.Instantiate(prefab, Vector3.zero, Quaternion.identity);
+        GameObject copy = Copy(prefab);
         copy.SendMessage("OnTriggerEnter2D", target.GetComponent<Collider2D>());
         return copy;
     }

@@ -5,16 +5,11 @@ using Xunit;
 
 public class LevelTests
 {
-    static GameObject Copy(GameObject prefab)
+    static void Serve()
     {
-        return Object.Instantiate(prefab, Vector3.zero, Quaternion.identity);
-    }
-
-    static void Serve(int pointerId = 1)
-    {
-        LaunchButtonSrcipt.LBobj.OnPointerDown(new PointerEventData { pointerId = pointerId });
+        LaunchButtonSrcipt.LBobj.OnPointerDown(new PointerEventData { pointerId = 1 });
         Host.Frame(0.02f);
-        LaunchButtonSrcipt.LBobj.OnPointerUp(new PointerEventData { pointerId = pointerId });
+        LaunchButtonSrcipt.LBobj.OnPointerUp(new PointerEventData { pointerId = 1 });
         Host.Frame(0.02f);
     }
 
@@ -118,7 +113,7 @@ public class LevelTests
     {
         Game.Start(50);
         TouchControl1 paddle = TouchControl1.TC;
-        GameObject ball = Copy(paddle.ball);
+        GameObject ball = Game.Copy(paddle.ball);
         Game.Hit(paddle, ball, new Vector2(0.5f, 0));
         Assert.Equal(new Vector2(3, 3).ToString(), ball.GetComponent<Rigidbody2D>().velocity.ToString());
         Assert.Equal(6.25f, paddle.xx);
@@ -126,7 +121,7 @@ public class LevelTests
         Assert.True(paddle.ShieldAnim.activeSelf);
         Assert.False(paddle.Shield.activeSelf);
 
-        GameObject spare = Copy(paddle.ball1);
+        GameObject spare = Game.Copy(paddle.ball1);
         Game.Hit(paddle, spare, new Vector2(-1, 0));
         Assert.Equal(new Vector2(-6.25f, 3.25f).ToString(), spare.GetComponent<Rigidbody2D>().velocity.ToString());
         Assert.Equal(6.25f, paddle.xx);
@@ -276,7 +271,7 @@ public class LevelTests
     public void RocketsSweepBetweenTheMarkersAndExplodeOnContact()
     {
         Game.Start(50);
-        GameObject rocket = Copy(TouchControl1.TC.Rocket);
+        GameObject rocket = Game.Copy(TouchControl1.TC.Rocket);
         Host.Run(2.5f);
         // It rose, reached the right marker at x 4 after 2 s, and came back 1 unit.
         Assert.True(rocket.transform.position.y > 0);
@@ -295,9 +290,9 @@ public class LevelTests
     public void SlowingFieldBrakesBallsAndPickupsAndGoesAfterThirtySecondsWithNoBallInside()
     {
         Game.Start(50);
-        GameObject field = Copy(GM.instance.slowingField);
+        GameObject field = Game.Copy(GM.instance.slowingField);
         Host.Frame(0.02f);
-        GameObject ball = Copy(TouchControl1.TC.ball);
+        GameObject ball = Game.Copy(TouchControl1.TC.ball);
         Rigidbody2D body = ball.GetComponent<Rigidbody2D>();
         body.velocity = new Vector2(2, 3);
         field.SendMessage("OnTriggerEnter2D", ball.GetComponent<Collider2D>());
@@ -307,7 +302,7 @@ public class LevelTests
 
         foreach (GameObject prefab in new[] { Game.Find<GiftBox>().Powers[0], Game.Find<BirdScript>().PowerOrCoins[0] })
         {
-            GameObject pickup = Copy(prefab);
+            GameObject pickup = Game.Copy(prefab);
             Rigidbody2D pickupBody = pickup.GetComponent<Rigidbody2D>();
             pickupBody.velocity = new Vector2(0, -3);
             field.SendMessage("OnTriggerEnter2D", pickup.GetComponent<Collider2D>());
@@ -331,7 +326,7 @@ public class LevelTests
         GM gm = GM.instance;
         Serve();
         Destoryer.obj.ballCount = 1;
-        GameObject spare = Copy(TouchControl1.TC.ball1);
+        GameObject spare = Game.Copy(TouchControl1.TC.ball1);
         Game.Hit(Destoryer.obj, spare);
         Assert.Equal(0, Destoryer.obj.ballCount);
         Assert.Equal(2, gm.lives);

@@ -36,7 +36,7 @@ public class ObstacleTests
         Assert.Equal(0f, joystick.Horizontal());
         Assert.Equal(-2.3125f, paddle.transform.position.x, 4);
 
-        GameObject ball = Object.Instantiate(TouchControl1.TC.ball, Vector3.zero, Quaternion.identity);
+        GameObject ball = Game.Copy(TouchControl1.TC.ball);
         ball.GetComponent<Rigidbody2D>().velocity = new Vector2(3, -4);
         Game.Hit(move, ball);
         Assert.Equal(new Vector2(0, 2.4f).ToString(), ball.GetComponent<Rigidbody2D>().velocity.ToString());

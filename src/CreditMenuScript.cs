@@ -7,9 +7,8 @@ public class CreditMenuScript : MonoBehaviour {
     {
          
          
-        // Checks every frame while the key is held, so a long press requests the menu load again
-        // on each frame.
-        if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape))
+        // Acts only on the frame the key goes down, so a long press requests the menu load once.
+        if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
             {
                 // If the Android Back Button is pressed, return to the menu
                Quitmenu();

@@ -14,9 +14,8 @@ public class FBbackButton : MonoBehaviour
     {
          
          
-        // GetKey is true on every frame the key is held, so the scene load can be requested more
-        // than once while Back is down.
-        if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only on the frame Back goes down, so the scene load is requested once.
+        if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
             {
                 // If the Android Back Button is pressed, return to the menu
                Quitmenu();

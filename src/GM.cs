@@ -293,8 +293,8 @@ public class GM : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Undoes FireBallFun: disarms the fireball and puts one back in stock, unless FireBallBool
-	/// marks the use as unpaid.
+	/// Undoes FireBallFun: takes back the 50000 points, disarms the fireball and puts one back in
+	/// stock, unless FireBallBool marks the use as unpaid.
 	/// </summary>
 	public void DeniyFireBallFun()
 	{
@@ -304,6 +304,8 @@ public class GM : MonoBehaviour {
 			if (FireBallBool == false) {
 			Instantiate (ClickSound, this.transform.position, Quaternion.identity);
 
+			score -= 50000;
+			ScoreUpdate ();
 			TouchControl1.TC.FireBallBool = false;
 			fireBallPowerB.SetActive (true);
 			fireBallPowerB2.SetActive (false);
@@ -314,6 +316,8 @@ public class GM : MonoBehaviour {
 		{
 										if (FireBallBool == false) {
 											Instantiate (ClickSound, this.transform.position, Quaternion.identity);
+											score -= 50000;
+											ScoreUpdate ();
 
 											TouchControl1.TC.FireBallBool = false;
 											fireBallPowerB.SetActive (true);

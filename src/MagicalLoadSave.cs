@@ -338,8 +338,8 @@ public class MagicalLoadSave : MonoBehaviour {
 		if (Application.platform == RuntimePlatform.Android)
 		{
 			// Build index 49 is the level-select scene, so the back key only returns to the menu
-			// from that scene. GetKey is true on every frame the key is held, not just the first.
-			if (Input.GetKey(KeyCode.Escape) && UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 49) 
+			// from that scene. GetKeyDown is true only on the frame the key goes down.
+			if (Input.GetKeyDown(KeyCode.Escape) && UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 49) 
 			{
 				CancleButton();
 			}
@@ -381,204 +381,203 @@ public class MagicalLoadSave : MonoBehaviour {
 		if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 50)
 		{
 			b1 = true;
-			// The stored score is replaced by the latest run's score, even if it is lower than
-			// before.
-			Score1 = GM.instance.score;
+			// The stored score is the best run's score, so a lower replay keeps the stars earned.
+			Score1 = Mathf.Max(Score1, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 51)
 		{
 			b2 = true;
-			Score2 = GM.instance.score;
+			Score2 = Mathf.Max(Score2, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 52)
 		{
 			b3 = true;
-			Score3 = GM.instance.score;
+			Score3 = Mathf.Max(Score3, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 53)
 		{
 			b4 = true;
-			Score4 = GM.instance.score;
+			Score4 = Mathf.Max(Score4, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 54)
 		{
 			b5 = true;
-			Score5 = GM.instance.score;
+			Score5 = Mathf.Max(Score5, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 55)
 		{
 			b6 = true;
-			Score6 = GM.instance.score;
+			Score6 = Mathf.Max(Score6, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 56)
 		{
 			b7 = true;
-			Score7 = GM.instance.score;
+			Score7 = Mathf.Max(Score7, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 57)
 		{
 			b8 = true;
-			Score8 = GM.instance.score;
+			Score8 = Mathf.Max(Score8, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 58)
 		{
 			b9 = true;
-			Score9 = GM.instance.score;
+			Score9 = Mathf.Max(Score9, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 59)
 		{
 			b10 = true;
-			Score10 = GM.instance.score;
+			Score10 = Mathf.Max(Score10, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 60)
 		{
 			b11 = true;
-			Score11 = GM.instance.score;
+			Score11 = Mathf.Max(Score11, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 61)
 		{
 			b12 = true;
-			Score12 = GM.instance.score;
+			Score12 = Mathf.Max(Score12, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 62)
 		{
 			b13 = true;
-			Score13 = GM.instance.score;
+			Score13 = Mathf.Max(Score13, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 63)
 		{
 			b14 = true;
-			Score14 = GM.instance.score;
+			Score14 = Mathf.Max(Score14, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 64)
 		{
 			b15 = true;
-			Score15 = GM.instance.score;
+			Score15 = Mathf.Max(Score15, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 65)
 		{
 			b16 = true;
-			Score16 = GM.instance.score;
+			Score16 = Mathf.Max(Score16, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 66)
 		{
 			b17 = true;
-			Score17 = GM.instance.score;
+			Score17 = Mathf.Max(Score17, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 67)
 		{
 			b18 = true;
-			Score18 = GM.instance.score;
+			Score18 = Mathf.Max(Score18, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 68)
 		{
 			b19 = true;
-			Score19 = GM.instance.score;
+			Score19 = Mathf.Max(Score19, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 69)
 		{
 			b20 = true;
-			Score20 = GM.instance.score;
+			Score20 = Mathf.Max(Score20, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 70)
 		{
 			b21 = true;
-			Score21 = GM.instance.score;
+			Score21 = Mathf.Max(Score21, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 71)
 		{
 			b22 = true;
-			Score22 = GM.instance.score;
+			Score22 = Mathf.Max(Score22, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 72)
 		{
 			b23 = true;
-			Score23 = GM.instance.score;
+			Score23 = Mathf.Max(Score23, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 73)
 		{
 			b24 = true;
-			Score24 = GM.instance.score;
+			Score24 = Mathf.Max(Score24, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 74)
 		{
 			b25 = true;
-			Score25 = GM.instance.score;
+			Score25 = Mathf.Max(Score25, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 75)
 		{
 			b26 = true;
-			Score26 = GM.instance.score;
+			Score26 = Mathf.Max(Score26, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 76)
 		{
 			b27 = true;
-			Score27 = GM.instance.score;
+			Score27 = Mathf.Max(Score27, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 77)
 		{
 			b28 = true;
-			Score28 = GM.instance.score;
+			Score28 = Mathf.Max(Score28, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 78)
 		{
 			b29 = true;
-			Score29 = GM.instance.score;
+			Score29 = Mathf.Max(Score29, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 79)
 		{
 			b30 = true;
-			Score30 = GM.instance.score;
+			Score30 = Mathf.Max(Score30, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 80)
 		{
 			b31 = true;
-			Score31 = GM.instance.score;
+			Score31 = Mathf.Max(Score31, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 81)
 		{
 			b32 = true;
-			Score32 = GM.instance.score;
+			Score32 = Mathf.Max(Score32, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 82)
 		{
 			b33 = true;
-			Score33 = GM.instance.score;
+			Score33 = Mathf.Max(Score33, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 83)
 		{
 			b34 = true;
-			Score34 = GM.instance.score;
+			Score34 = Mathf.Max(Score34, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 84)
 		{
 			b35 = true;
-			Score35 = GM.instance.score;
+			Score35 = Mathf.Max(Score35, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 85)
 		{
 			b36 = true;
-			Score36 = GM.instance.score;
+			Score36 = Mathf.Max(Score36, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 86)
 		{
 			b37 = true;
-			Score37 = GM.instance.score;
+			Score37 = Mathf.Max(Score37, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 87)
 		{
 			b38 = true;
-			Score38 = GM.instance.score;
+			Score38 = Mathf.Max(Score38, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 88)
 		{
 			b39 = true;
-			Score39 = GM.instance.score;
+			Score39 = Mathf.Max(Score39, GM.instance.score);
 		}
 		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 89)
 		{
 			b40 = true;
-			Score40 = GM.instance.score;
+			Score40 = Mathf.Max(Score40, GM.instance.score);
 		}
 			// Score
 			data.Score1 = Score1;

@@ -60,10 +60,8 @@ public class MenuScript : MonoBehaviour
 
             // On Android the back button opens the quit window. Shop and gift are hidden as well,
             // so the quit window shows on its own.
-            if (Input.GetKey(KeyCode.Escape))
+            if (Input.GetKeyDown(KeyCode.Escape))
             {
-
-                Instantiate(ClickSound, transform.position, Quaternion.identity);
 
                 Quitmenu();
 

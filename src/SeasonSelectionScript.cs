@@ -15,7 +15,7 @@ public class SeasonSelectionScript : MonoBehaviour
     void Update()
     {
         // On Android the back key reports as Escape, so this handles back presses.
-        if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape))
+        if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
         {
             // Only acts while build index 1 is the active scene.
             if (SceneManager.GetActiveScene().buildIndex == 1)

@@ -85,10 +85,15 @@ public class MenuTests
             Host.Frame(0.02f);
             Assert.Equal("Menu", Game.Scene);
         }
-        // Still held in the menu: it opens the quit window there.
-        Host.Frame(0.02f);
+        // Still held in the menu: only a new press opens the quit window there, once.
+        Host.Run(0.1f);
+        Assert.False(MenuScript.MenuControlor.QuitWindow.enabled);
+        Input.SetKey(KeyCode.Escape, false);
+        Input.SetKey(KeyCode.Escape, true);
+        Host.Run(0.1f);
         Assert.True(MenuScript.MenuControlor.QuitWindow.enabled);
         Assert.False(MenuScript.MenuControlor.MainCanvas.enabled);
+        Assert.Equal(1, Game.Clones("ClickSound"));
     }
 
     [Fact]
@@ -110,6 +115,9 @@ public class MenuTests
         Application.platform = RuntimePlatform.Android;
         Input.SetKey(KeyCode.Escape, true);
         Host.Frame(0.02f);
+        Assert.Equal(1, Game.Index);
+        // Held on, it does not go on through the world selection to the menu.
+        Host.Run(0.1f);
         Assert.Equal(1, Game.Index);
     }
 

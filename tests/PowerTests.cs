@@ -32,6 +32,7 @@ public class PowerTests
         gm.DeniyFireBallFun();
         Assert.False(TouchControl1.TC.FireBallBool);
         Assert.Equal(3, stock.FireBalls);
+        Assert.Equal("0", gm.ScoreText.text);
         Assert.True(gm.fireBallPowerB.activeSelf);
 
         gm.HazardBumbardFun();
@@ -53,6 +54,7 @@ public class PowerTests
         Assert.Equal(50000, gm.score);
         gm.DeniyFireBallFun();
         Assert.Equal(1, stock.FireBalls);
+        Assert.Equal(0, gm.score);
         gm.AddTwoLifeFun();
         gm.SubtractTwoLifeFun();
         Assert.Equal(3, stock.AddTwoLives);
@@ -64,7 +66,7 @@ public class PowerTests
         gm.FireBallFun();
         gm.HazardBumbardFun();
         Assert.Equal(3, gm.lives);
-        Assert.Equal(50000, gm.score);
+        Assert.Equal(0, gm.score);
         Assert.True(gm.AddTwoLifePowerB2.activeSelf && gm.fireBallPowerB2.activeSelf && gm.PowerCanvas.enabled);
         Assert.False(gm.AddTwoLifePowerB.activeSelf || gm.fireBallPowerB.activeSelf || TouchControl1.TC.FireBallBool);
         Assert.Equal(0, Game.Clones("HazadiousBumbardment"));

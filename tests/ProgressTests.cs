@@ -37,6 +37,8 @@ public class ProgressTests
         WinAndSave(50, 30000, false);
         WinAndSave(51, 100000, true);
         WinAndSave(62, 140000, true);
+        // A lower replay keeps the best score and its stars.
+        WinAndSave(51, 40000, true);
         MagicalLoadSave progress = MagicalLoadSave.Mcontrol;
         Assert.False(progress.Lock[0].activeSelf || progress.Lock[1].activeSelf || progress.Star1.activeSelf);
         Assert.True(progress.B3.activeSelf && progress.Star4.activeSelf && progress.Star5.activeSelf);

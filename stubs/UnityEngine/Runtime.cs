@@ -47,6 +47,7 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
         static readonly HashSet<int> buttonsDown = new HashSet<int>();
 
         public static Vector3 mousePosition { get; set; }
@@ -66,7 +67,10 @@ namespace UnityEngine
         {
             if (held)
             {
-                keys.Add(key);
+                if (keys.Add(key))
+                {
+                    keysDown.Add(key);
+                }
             }
             else
             {
@@ -74,9 +78,10 @@ namespace UnityEngine
             }
         }
 
-        public static bool GetKey(KeyCode key)
+        /// <summary>True on the frame that SetKey put the key down.</summary>
+        public static bool GetKeyDown(KeyCode key)
         {
-            return keys.Contains(key);
+            return keysDown.Contains(key);
         }
 
         /// <summary>Presses the mouse button for the coming frame.</summary>
@@ -93,12 +98,14 @@ namespace UnityEngine
         internal static void EndFrame()
         {
             buttonsDown.Clear();
+            keysDown.Clear();
         }
 
         internal static void Reset()
         {
             axes.Clear();
             keys.Clear();
+            keysDown.Clear();
             buttonsDown.Clear();
             mousePosition = Vector3.zero;
         }

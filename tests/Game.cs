@@ -17,6 +17,8 @@ static class Game
         {
             Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "brick-breaker-tests", Guid.NewGuid().ToString());
         }
+        // A fixed seed, so a shake or a drop never lands on a chance value.
+        UnityEngine.Random.InitState(1);
         Scenes.Install();
         Host.Start(buildIndex);
         Host.Frame(0.02f);

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using UnityEngine;
 /// <summary>
 /// Sits on the catch zone and removes any ball that lands on it, charging a life for every ball,
 /// including spare balls.

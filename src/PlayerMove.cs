@@ -6,8 +6,6 @@ public class PlayerMove : MonoBehaviour
     public NewJoyStick joystick;
     public Renderer rend;
 
-    private Vector2 position;
-
     public float speed;
 
     public Camera cam;

@@ -16,8 +16,6 @@ public class SlowDownScript : MonoBehaviour {
     Vector3 currentVelocityBall3;
     Vector3 oppositeForceP;
     Vector3 currentVelocityP;
-    Vector3 MissileForceP;
-    Vector3 MissileVelocityP;
 
     float Ballfloat1 = 40;
     float Ballfloat2 = 40;

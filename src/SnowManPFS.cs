@@ -4,7 +4,6 @@ public class SnowManPFS : MonoBehaviour {
 
     public Transform[] Path;
     public int currentPoint;
-    private bool inverse;
     public float Speed = 0.8f;
     public float ReachDistance = 0.2f;
 

@@ -25,10 +25,10 @@ public class CameraShake : MonoBehaviour {
         }
 	}
 
-    public void ShakeCamerafun(float ShakePwr, float SakeDur)
+    public void ShakeCamerafun(float ShakePwr, float ShakeDur)
     {
         shakeAmt = ShakePwr;
-        shakeTime = SakeDur;
+        shakeTime = ShakeDur;
     }
 
     public void ResetCam()

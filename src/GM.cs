@@ -366,13 +366,13 @@ public class GM : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// ShakePwr is the largest per-frame offset and SakeDur the seconds of shaking, counted down in
+	/// ShakePwr is the largest per-frame offset and ShakeDur the seconds of shaking, counted down in
 	/// Update.
 	/// </summary>
-	public void ShakeCamerafun(float ShakePwr,float SakeDur)
+	public void ShakeCamerafun(float ShakePwr,float ShakeDur)
 	{
 		shakeAmt = ShakePwr;
-		shakeTime = SakeDur;
+		shakeTime = ShakeDur;
 	}
 	public void ResetCam()
 	{

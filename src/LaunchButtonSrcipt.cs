@@ -10,7 +10,7 @@ public class LaunchButtonSrcipt : MonoBehaviour, IPointerDownHandler , IPointerU
 
 	bool CanFire;
 	bool touched;
-	int pointerID2;
+	int pointerID;
 	public static LaunchButtonSrcipt LBobj = null;
 	public TouchControl1 hatController;
 	public GameObject LaunchBAnim;
@@ -35,7 +35,7 @@ public class LaunchButtonSrcipt : MonoBehaviour, IPointerDownHandler , IPointerU
 		// Only the first touch is tracked; release is matched against its pointerId.
 		if(!touched) {
 			touched = true;
-			pointerID2 = data.pointerId;
+			pointerID = data.pointerId;
 
 			CanFire = true;
 			hatController.ToggleControl(true);
@@ -43,7 +43,7 @@ public class LaunchButtonSrcipt : MonoBehaviour, IPointerDownHandler , IPointerU
 	}
 
 	public void OnPointerUp (PointerEventData data ) {
-		if(data.pointerId == pointerID2) {
+		if(data.pointerId == pointerID) {
 			// The launch hides the power canvas, so power-ups can only be picked before the first
 			// launch. The chosen stock is then saved.
 			GM.instance.PowerCanvas.enabled = false;

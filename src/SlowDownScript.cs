@@ -17,8 +17,8 @@ public class SlowDownScript : MonoBehaviour {
     Vector3 oppositeForceP;
     Vector3 currentVelocityP;
 
-    float Ballfloat1 = 40;
-    float Ballfloat2 = 40;
+    float entryForceScale = 40;
+    float exitForceScale = 40;
     public bool one;
     public bool two;
     public bool three;
@@ -65,28 +65,28 @@ public class SlowDownScript : MonoBehaviour {
             // entry and (80, 120) on exit.
             currentVelocityBall = other.attachedRigidbody.velocity;
             oppositeForceBall = -currentVelocityBall;
-            other.attachedRigidbody.AddRelativeForce(new Vector2(oppositeForceBall.x, oppositeForceBall.y) * Ballfloat1);
+            other.attachedRigidbody.AddRelativeForce(new Vector2(oppositeForceBall.x, oppositeForceBall.y) * entryForceScale);
         }
         else if (other.tag == "Ball1")
         {
             two = false;
             currentVelocityBall1 = other.attachedRigidbody.velocity;
             oppositeForceBall1 = -currentVelocityBall1;
-            other.attachedRigidbody.AddRelativeForce(new Vector2(oppositeForceBall1.x, oppositeForceBall1.y) * Ballfloat1);
+            other.attachedRigidbody.AddRelativeForce(new Vector2(oppositeForceBall1.x, oppositeForceBall1.y) * entryForceScale);
         }
         else if (other.tag == "Ball2")
         {
             three = false;
             currentVelocityBall2 = other.attachedRigidbody.velocity;
             oppositeForceBall2 = -currentVelocityBall2;
-            other.attachedRigidbody.AddRelativeForce(new Vector2(oppositeForceBall2.x, oppositeForceBall2.y) * Ballfloat1);
+            other.attachedRigidbody.AddRelativeForce(new Vector2(oppositeForceBall2.x, oppositeForceBall2.y) * entryForceScale);
         }
         else if (other.tag == "Ball3")
         {
             four = false;
             currentVelocityBall3= other.attachedRigidbody.velocity;
             oppositeForceBall3 = -currentVelocityBall3;
-            other.attachedRigidbody.AddRelativeForce(new Vector2(oppositeForceBall3.x, oppositeForceBall3.y) * Ballfloat1);
+            other.attachedRigidbody.AddRelativeForce(new Vector2(oppositeForceBall3.x, oppositeForceBall3.y) * entryForceScale);
         }
         else if (other.tag == "MissilePowerUp" || other.tag == "ThreeB" || other.tag == "GoldCoin" || other.tag == "BrownzCoin" || other.tag == "SilverCoin")
         {
@@ -94,7 +94,7 @@ public class SlowDownScript : MonoBehaviour {
             // entered last.
             currentVelocityP = other.attachedRigidbody.velocity;
             oppositeForceP = -currentVelocityP;
-            other.attachedRigidbody.AddRelativeForce(new Vector2(oppositeForceP.x, oppositeForceP.y) * Ballfloat1);
+            other.attachedRigidbody.AddRelativeForce(new Vector2(oppositeForceP.x, oppositeForceP.y) * entryForceScale);
 
         }
 
@@ -105,27 +105,27 @@ public class SlowDownScript : MonoBehaviour {
         if (other.tag == "Ball")
         {
             one = true;
-            other.attachedRigidbody.AddRelativeForce(new Vector2(currentVelocityBall.x, currentVelocityBall.y) * Ballfloat2);
+            other.attachedRigidbody.AddRelativeForce(new Vector2(currentVelocityBall.x, currentVelocityBall.y) * exitForceScale);
         }
         else if (other.tag == "Ball1")
         {
             two = true;
-            other.attachedRigidbody.AddRelativeForce(new Vector2(currentVelocityBall1.x, currentVelocityBall1.y) * Ballfloat2);
+            other.attachedRigidbody.AddRelativeForce(new Vector2(currentVelocityBall1.x, currentVelocityBall1.y) * exitForceScale);
         }
         else if (other.tag == "Ball2")
         {
             three = true;
-            other.attachedRigidbody.AddRelativeForce(new Vector2(currentVelocityBall2.x, currentVelocityBall2.y) * Ballfloat2);
+            other.attachedRigidbody.AddRelativeForce(new Vector2(currentVelocityBall2.x, currentVelocityBall2.y) * exitForceScale);
         }
         else if (other.tag == "Ball3")
         {
             four = true;
-            other.attachedRigidbody.AddRelativeForce(new Vector2(currentVelocityBall3.x, currentVelocityBall3.y) * Ballfloat2);
+            other.attachedRigidbody.AddRelativeForce(new Vector2(currentVelocityBall3.x, currentVelocityBall3.y) * exitForceScale);
         }
         else if (other.tag == "MissilePowerUp" || other.tag == "ThreeB" || other.tag == "GoldCoin" || other.tag == "BrownzCoin" || other.tag == "SilverCoin")
         {
 
-            other.attachedRigidbody.AddRelativeForce(new Vector2(currentVelocityP.x, currentVelocityP.y) * Ballfloat2);
+            other.attachedRigidbody.AddRelativeForce(new Vector2(currentVelocityP.x, currentVelocityP.y) * exitForceScale);
         }
 
 

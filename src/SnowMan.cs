@@ -12,7 +12,7 @@ public class SnowMan : MonoBehaviour {
     private Animator anim;
     public float interval = 6f;
     float time;
-    float thro;
+    float nextThrow;
 	// Use this for initialization
 	void Start () {
         anim = GetComponent<Animator>();
@@ -22,13 +22,13 @@ public class SnowMan : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         time += Time.deltaTime;
-        // thro starts at 0, so the first throw comes on the first frame and then one every
+        // nextThrow starts at 0, so the first throw comes on the first frame and then one every
         // interval seconds. The box appears 0.2 s after the Throw trigger.
-        if (time >= thro)
+        if (time >= nextThrow)
         {
             anim.SetTrigger("Throw");
             Invoke("ThrowBox", 0.2f);
-            thro += interval;
+            nextThrow += interval;
         }
 	
 	}

@@ -67,8 +67,8 @@ public class TouchControl1 : MonoBehaviour {
         // x = 0.
         Vector3 upperCorner = new Vector3(Screen.width, Screen.height, 0.0f);
         Vector3 targetWidth = cam.ScreenToWorldPoint(upperCorner);
-        float ballWidth = GetComponent<Renderer>().bounds.extents.x;
-        maxWidth = targetWidth.x - ballWidth;
+        float paddleHalfWidth = GetComponent<Renderer>().bounds.extents.x;
+        maxWidth = targetWidth.x - paddleHalfWidth;
 	
 	}
 	
@@ -193,11 +193,11 @@ public class TouchControl1 : MonoBehaviour {
         ShieldAnim.SetActive(true);
         // Runs once per contact point, so a two-point contact sets the velocity twice and speeds
         // up twice.
-        foreach (ContactPoint2D A in col.contacts)
+        foreach (ContactPoint2D contact in col.contacts)
         {
             if (col.transform.tag == "Ball" || col.transform.tag == "Ball1" || col.transform.tag == "Ball2" || col.transform.tag == "Ball3")
             {
-                Vector2 contactPos = A.point;
+                Vector2 contactPos = contact.point;
 
                 // The bounce angle comes from the hit offset. A hit 0.5 right of centre with xx 6
                 // and yy 3 gives velocity (3, 3).

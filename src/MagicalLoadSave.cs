@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.IO;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Level-select controller. It keeps per-level completion flags and scores, persists them to a JSON
@@ -339,7 +340,7 @@ public class MagicalLoadSave : MonoBehaviour {
 		{
 			// Build index 49 is the level-select scene, so the back key only returns to the menu
 			// from that scene. GetKeyDown is true only on the frame the key goes down.
-			if (Input.GetKeyDown(KeyCode.Escape) && UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 49) 
+			if (Input.GetKeyDown(KeyCode.Escape) && SceneManager.GetActiveScene().buildIndex == 49) 
 			{
 				CancleButton();
 			}
@@ -351,7 +352,7 @@ public class MagicalLoadSave : MonoBehaviour {
 		public void CancleButton()
 		{
 			Instantiate (ClickSound, this.transform.position, Quaternion.identity);
-			UnityEngine.SceneManagement.SceneManager.LoadScene (1);
+			SceneManager.LoadScene (1);
 		}
 		/// <summary>
 		/// Button hook that spawns the click sound prefab without changing scene.
@@ -378,203 +379,203 @@ public class MagicalLoadSave : MonoBehaviour {
 		// Build indices 50 to 89 are levels 1 to 40, so level N is build index 49 + N. For
 		// example, index 62 marks b13 and stores Score13. On any other scene nothing is marked,
 		// but the file is still rewritten.
-		if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 50)
+		if (SceneManager.GetActiveScene().buildIndex == 50)
 		{
 			b1 = true;
 			// The stored score is the best run's score, so a lower replay keeps the stars earned.
 			Score1 = Mathf.Max(Score1, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 51)
+		if(SceneManager.GetActiveScene().buildIndex == 51)
 		{
 			b2 = true;
 			Score2 = Mathf.Max(Score2, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 52)
+		if(SceneManager.GetActiveScene().buildIndex == 52)
 		{
 			b3 = true;
 			Score3 = Mathf.Max(Score3, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 53)
+		if(SceneManager.GetActiveScene().buildIndex == 53)
 		{
 			b4 = true;
 			Score4 = Mathf.Max(Score4, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 54)
+		if(SceneManager.GetActiveScene().buildIndex == 54)
 		{
 			b5 = true;
 			Score5 = Mathf.Max(Score5, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 55)
+		if(SceneManager.GetActiveScene().buildIndex == 55)
 		{
 			b6 = true;
 			Score6 = Mathf.Max(Score6, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 56)
+		if(SceneManager.GetActiveScene().buildIndex == 56)
 		{
 			b7 = true;
 			Score7 = Mathf.Max(Score7, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 57)
+		if(SceneManager.GetActiveScene().buildIndex == 57)
 		{
 			b8 = true;
 			Score8 = Mathf.Max(Score8, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 58)
+		if(SceneManager.GetActiveScene().buildIndex == 58)
 		{
 			b9 = true;
 			Score9 = Mathf.Max(Score9, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 59)
+		if(SceneManager.GetActiveScene().buildIndex == 59)
 		{
 			b10 = true;
 			Score10 = Mathf.Max(Score10, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 60)
+		if(SceneManager.GetActiveScene().buildIndex == 60)
 		{
 			b11 = true;
 			Score11 = Mathf.Max(Score11, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 61)
+		if(SceneManager.GetActiveScene().buildIndex == 61)
 		{
 			b12 = true;
 			Score12 = Mathf.Max(Score12, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 62)
+		if(SceneManager.GetActiveScene().buildIndex == 62)
 		{
 			b13 = true;
 			Score13 = Mathf.Max(Score13, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 63)
+		if(SceneManager.GetActiveScene().buildIndex == 63)
 		{
 			b14 = true;
 			Score14 = Mathf.Max(Score14, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 64)
+		if(SceneManager.GetActiveScene().buildIndex == 64)
 		{
 			b15 = true;
 			Score15 = Mathf.Max(Score15, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 65)
+		if(SceneManager.GetActiveScene().buildIndex == 65)
 		{
 			b16 = true;
 			Score16 = Mathf.Max(Score16, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 66)
+		if(SceneManager.GetActiveScene().buildIndex == 66)
 		{
 			b17 = true;
 			Score17 = Mathf.Max(Score17, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 67)
+		if(SceneManager.GetActiveScene().buildIndex == 67)
 		{
 			b18 = true;
 			Score18 = Mathf.Max(Score18, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 68)
+		if(SceneManager.GetActiveScene().buildIndex == 68)
 		{
 			b19 = true;
 			Score19 = Mathf.Max(Score19, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 69)
+		if(SceneManager.GetActiveScene().buildIndex == 69)
 		{
 			b20 = true;
 			Score20 = Mathf.Max(Score20, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 70)
+		if(SceneManager.GetActiveScene().buildIndex == 70)
 		{
 			b21 = true;
 			Score21 = Mathf.Max(Score21, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 71)
+		if(SceneManager.GetActiveScene().buildIndex == 71)
 		{
 			b22 = true;
 			Score22 = Mathf.Max(Score22, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 72)
+		if(SceneManager.GetActiveScene().buildIndex == 72)
 		{
 			b23 = true;
 			Score23 = Mathf.Max(Score23, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 73)
+		if(SceneManager.GetActiveScene().buildIndex == 73)
 		{
 			b24 = true;
 			Score24 = Mathf.Max(Score24, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 74)
+		if(SceneManager.GetActiveScene().buildIndex == 74)
 		{
 			b25 = true;
 			Score25 = Mathf.Max(Score25, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 75)
+		if(SceneManager.GetActiveScene().buildIndex == 75)
 		{
 			b26 = true;
 			Score26 = Mathf.Max(Score26, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 76)
+		if(SceneManager.GetActiveScene().buildIndex == 76)
 		{
 			b27 = true;
 			Score27 = Mathf.Max(Score27, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 77)
+		if(SceneManager.GetActiveScene().buildIndex == 77)
 		{
 			b28 = true;
 			Score28 = Mathf.Max(Score28, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 78)
+		if(SceneManager.GetActiveScene().buildIndex == 78)
 		{
 			b29 = true;
 			Score29 = Mathf.Max(Score29, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 79)
+		if(SceneManager.GetActiveScene().buildIndex == 79)
 		{
 			b30 = true;
 			Score30 = Mathf.Max(Score30, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 80)
+		if(SceneManager.GetActiveScene().buildIndex == 80)
 		{
 			b31 = true;
 			Score31 = Mathf.Max(Score31, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 81)
+		if(SceneManager.GetActiveScene().buildIndex == 81)
 		{
 			b32 = true;
 			Score32 = Mathf.Max(Score32, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 82)
+		if(SceneManager.GetActiveScene().buildIndex == 82)
 		{
 			b33 = true;
 			Score33 = Mathf.Max(Score33, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 83)
+		if(SceneManager.GetActiveScene().buildIndex == 83)
 		{
 			b34 = true;
 			Score34 = Mathf.Max(Score34, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 84)
+		if(SceneManager.GetActiveScene().buildIndex == 84)
 		{
 			b35 = true;
 			Score35 = Mathf.Max(Score35, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 85)
+		if(SceneManager.GetActiveScene().buildIndex == 85)
 		{
 			b36 = true;
 			Score36 = Mathf.Max(Score36, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 86)
+		if(SceneManager.GetActiveScene().buildIndex == 86)
 		{
 			b37 = true;
 			Score37 = Mathf.Max(Score37, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 87)
+		if(SceneManager.GetActiveScene().buildIndex == 87)
 		{
 			b38 = true;
 			Score38 = Mathf.Max(Score38, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 88)
+		if(SceneManager.GetActiveScene().buildIndex == 88)
 		{
 			b39 = true;
 			Score39 = Mathf.Max(Score39, GM.instance.score);
 		}
-		if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 89)
+		if(SceneManager.GetActiveScene().buildIndex == 89)
 		{
 			b40 = true;
 			Score40 = Mathf.Max(Score40, GM.instance.score);
@@ -676,7 +677,7 @@ public class MagicalLoadSave : MonoBehaviour {
 			// WriteAllText replaces the whole file. If it throws, the scene change below does not
 			// happen.
 			File.WriteAllText (path, JsonUtility.ToJson (data));
-			UnityEngine.SceneManagement.SceneManager.LoadScene ("MagicalWorld");
+			SceneManager.LoadScene ("MagicalWorld");
 		}
 
 		/// <summary>
@@ -802,7 +803,7 @@ public class MagicalLoadSave : MonoBehaviour {
 
 			// Locks and stars are only touched on the level-select scene. In level scenes, Load
 			// just fills the fields that Save later writes back.
-			if(UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == 49)
+			if(SceneManager.GetActiveScene().buildIndex == 49)
 			{
 				// Finishing level N removes Lock[N-1] and shows button B(N+1). Lock needs at least
 				// 12 entries for levels 1 to 12.

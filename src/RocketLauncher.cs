@@ -17,8 +17,8 @@ public class RocketLauncher : MonoBehaviour
         rb.AddForce(new Vector3(0, 100, 0));
 
         // The bounds are read once at spawn, so later movement of the markers is not followed.
-        right = TouchControl1.TC.rcalculator.transform.position.x * 1;
-        left = TouchControl1.TC.calculator.transform.position.x * 1;
+        right = TouchControl1.TC.rcalculator.transform.position.x;
+        left = TouchControl1.TC.calculator.transform.position.x;
 
     }
 

@@ -10,7 +10,7 @@ namespace Facebook.Unity.Example
             {
                 // Status is set up front because LogAppEvent takes no callback to report back.
                 this.Status = "Logged FB.AppEvent";
-                string logEvent = Facebook.Unity.AppEventName.AchievementUnlocked;
+                string logEvent = AppEventName.AchievementUnlocked;
                 // Null means the event carries no value to sum.
                 float? valueToSum = null;
                 var parameters = new Dictionary<string, object>();
